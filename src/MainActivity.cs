@@ -1,13 +1,11 @@
 using Android.App;
 using Android.Content;
-using Android.Content.PM;
 using Android.OS;
 using Android.Widget;
 using System;
 using AndroidX.AppCompat.App;
 using Android.Graphics;
 using AndroidX.CardView.Widget;
-using Plugin.InAppBilling;
 using Android.Views;
 using Android;
 

@@ -3,6 +3,59 @@
 namespace Miratix {
     public partial class Resource {
 
+        public class Animation {
+
+            // aapt resource value: 0x7f010000
+            public const int layout_animation_top_bottom_fab = 2130771968;
+
+            // aapt resource value: 0x7f010001
+            public const int slide_out_left = 2130771969;
+
+            // aapt resource value: 0x7f010002
+            public const int slide_out_right = 2130771970;
+
+            static Animation() {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+
+            private Animation() {
+            }
+        }
+
+        public class Drawable {
+
+            // aapt resource value: 0x7f070000
+            public const int feeshow = 2131165184;
+
+            // aapt resource value: 0x7f070001
+            public const int feeshowclicked = 2131165185;
+
+            // aapt resource value: 0x7f070002
+            public const int feesshow = 2131165186;
+
+            // aapt resource value: 0x7f070003
+            public const int feesshowclicked = 2131165187;
+
+            // aapt resource value: 0x7f070004
+            public const int graylimeblack = 2131165188;
+
+            // aapt resource value: 0x7f070005
+            public const int normalbtn = 2131165189;
+
+            // aapt resource value: 0x7f070006
+            public const int uparrow120 = 2131165190;
+
+            // aapt resource value: 0x7f070007
+            public const int whitelimeblack = 2131165191;
+
+            static Drawable() {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+
+            private Drawable() {
+            }
+        }
+
         public class Id {
 
             // aapt resource value: 0x7f090007
@@ -1967,6 +2020,345 @@ namespace Miratix {
             // aapt resource value: 0x7f09028d
             public const int wrap_content = 2131296909;
 
+            // aapt resource value: 0x7f09028e
+            public const int adview = 2131296910;
+
+            // aapt resource value: 0x7f09028f
+            public const int btnbuyfeesshow1 = 2131296911;
+
+            // aapt resource value: 0x7f090290
+            public const int btnbuyfeesshow2 = 2131296912;
+
+            // aapt resource value: 0x7f090291
+            public const int btnbuyfeesshow3 = 2131296913;
+
+            // aapt resource value: 0x7f090292
+            public const int btnbuyfeesshow4 = 2131296914;
+
+            // aapt resource value: 0x7f090293
+            public const int btnbuyfeesshow5 = 2131296915;
+
+            // aapt resource value: 0x7f090294
+            public const int btnbuyfeesshow6 = 2131296916;
+
+            // aapt resource value: 0x7f090295
+            public const int btnbuyfeesshow7 = 2131296917;
+
+            // aapt resource value: 0x7f090296
+            public const int btnbuyfeesshow8 = 2131296918;
+
+            // aapt resource value: 0x7f090297
+            public const int btnfacebook = 2131296919;
+
+            // aapt resource value: 0x7f090298
+            public const int btnlaman = 2131296920;
+
+            // aapt resource value: 0x7f090299
+            public const int btnoption = 2131296921;
+
+            // aapt resource value: 0x7f09029a
+            public const int btnsave = 2131296922;
+
+            // aapt resource value: 0x7f09029b
+            public const int btnsellfeesshow1 = 2131296923;
+
+            // aapt resource value: 0x7f09029c
+            public const int btnsellfeesshow2 = 2131296924;
+
+            // aapt resource value: 0x7f09029d
+            public const int btnsellfeesshow3 = 2131296925;
+
+            // aapt resource value: 0x7f09029e
+            public const int btnsellfeesshow4 = 2131296926;
+
+            // aapt resource value: 0x7f09029f
+            public const int btnsellfeesshow5 = 2131296927;
+
+            // aapt resource value: 0x7f0902a0
+            public const int gainlosssulat1 = 2131296928;
+
+            // aapt resource value: 0x7f0902a1
+            public const int gainlosssulat2 = 2131296929;
+
+            // aapt resource value: 0x7f0902a2
+            public const int gainlosssulat3 = 2131296930;
+
+            // aapt resource value: 0x7f0902a3
+            public const int gainlosssulat4 = 2131296931;
+
+            // aapt resource value: 0x7f0902a4
+            public const int gainlosssulat5 = 2131296932;
+
+            // aapt resource value: 0x7f0902a5
+            public const int layout = 2131296933;
+
+            // aapt resource value: 0x7f0902a6
+            public const int linearstock = 2131296934;
+
+            // aapt resource value: 0x7f0902a7
+            public const int linone = 2131296935;
+
+            // aapt resource value: 0x7f0902a8
+            public const int scrollview = 2131296936;
+
+            // aapt resource value: 0x7f0902a9
+            public const int sellbuyave1 = 2131296937;
+
+            // aapt resource value: 0x7f0902aa
+            public const int sellbuyave2 = 2131296938;
+
+            // aapt resource value: 0x7f0902ab
+            public const int sellbuyave3 = 2131296939;
+
+            // aapt resource value: 0x7f0902ac
+            public const int sellbuyave4 = 2131296940;
+
+            // aapt resource value: 0x7f0902ad
+            public const int sellbuyave5 = 2131296941;
+
+            // aapt resource value: 0x7f0902ae
+            public const int stockkid = 2131296942;
+
+            // aapt resource value: 0x7f0902af
+            public const int totalaverageprice = 2131296943;
+
+            // aapt resource value: 0x7f0902b0
+            public const int totalaveragepriceview = 2131296944;
+
+            // aapt resource value: 0x7f0902b1
+            public const int totalaveragesellprice = 2131296945;
+
+            // aapt resource value: 0x7f0902b2
+            public const int totalaveragesellpriceview = 2131296946;
+
+            // aapt resource value: 0x7f0902b3
+            public const int totalbuygross = 2131296947;
+
+            // aapt resource value: 0x7f0902b4
+            public const int totalgain = 2131296948;
+
+            // aapt resource value: 0x7f0902b5
+            public const int totalgainperc = 2131296949;
+
+            // aapt resource value: 0x7f0902b6
+            public const int totalsellgross = 2131296950;
+
+            // aapt resource value: 0x7f0902b7
+            public const int totalsharesbought = 2131296951;
+
+            // aapt resource value: 0x7f0902b8
+            public const int totalsharesonhand = 2131296952;
+
+            // aapt resource value: 0x7f0902b9
+            public const int tvbuycomm3 = 2131296953;
+
+            // aapt resource value: 0x7f0902ba
+            public const int tvbuycomm4 = 2131296954;
+
+            // aapt resource value: 0x7f0902bb
+            public const int tvbuycomm5 = 2131296955;
+
+            // aapt resource value: 0x7f0902bc
+            public const int tvbuycomm6 = 2131296956;
+
+            // aapt resource value: 0x7f0902bd
+            public const int tvbuycomm7 = 2131296957;
+
+            // aapt resource value: 0x7f0902be
+            public const int tvbuycomm8 = 2131296958;
+
+            // aapt resource value: 0x7f0902bf
+            public const int tvbuygross1 = 2131296959;
+
+            // aapt resource value: 0x7f0902c0
+            public const int tvbuygross2 = 2131296960;
+
+            // aapt resource value: 0x7f0902c1
+            public const int tvbuygross3 = 2131296961;
+
+            // aapt resource value: 0x7f0902c2
+            public const int tvbuygross4 = 2131296962;
+
+            // aapt resource value: 0x7f0902c3
+            public const int tvbuygross5 = 2131296963;
+
+            // aapt resource value: 0x7f0902c4
+            public const int tvbuygross6 = 2131296964;
+
+            // aapt resource value: 0x7f0902c5
+            public const int tvbuygross7 = 2131296965;
+
+            // aapt resource value: 0x7f0902c6
+            public const int tvbuygross8 = 2131296966;
+
+            // aapt resource value: 0x7f0902c7
+            public const int tvbuypse2 = 2131296967;
+
+            // aapt resource value: 0x7f0902c8
+            public const int tvbuypse3 = 2131296968;
+
+            // aapt resource value: 0x7f0902c9
+            public const int tvbuypse4 = 2131296969;
+
+            // aapt resource value: 0x7f0902ca
+            public const int tvbuypse5 = 2131296970;
+
+            // aapt resource value: 0x7f0902cb
+            public const int tvbuypse6 = 2131296971;
+
+            // aapt resource value: 0x7f0902cc
+            public const int tvbuypse7 = 2131296972;
+
+            // aapt resource value: 0x7f0902cd
+            public const int tvbuypse8 = 2131296973;
+
+            // aapt resource value: 0x7f0902ce
+            public const int tvbuysccp2 = 2131296974;
+
+            // aapt resource value: 0x7f0902cf
+            public const int tvbuysccp3 = 2131296975;
+
+            // aapt resource value: 0x7f0902d0
+            public const int tvbuysccp4 = 2131296976;
+
+            // aapt resource value: 0x7f0902d1
+            public const int tvbuysccp5 = 2131296977;
+
+            // aapt resource value: 0x7f0902d2
+            public const int tvbuysccp6 = 2131296978;
+
+            // aapt resource value: 0x7f0902d3
+            public const int tvbuysccp7 = 2131296979;
+
+            // aapt resource value: 0x7f0902d4
+            public const int tvbuysccp8 = 2131296980;
+
+            // aapt resource value: 0x7f0902d5
+            public const int tvbuytotfees1 = 2131296981;
+
+            // aapt resource value: 0x7f0902d6
+            public const int tvbuytotfees2 = 2131296982;
+
+            // aapt resource value: 0x7f0902d7
+            public const int tvbuytotfees3 = 2131296983;
+
+            // aapt resource value: 0x7f0902d8
+            public const int tvbuytotfees4 = 2131296984;
+
+            // aapt resource value: 0x7f0902d9
+            public const int tvbuytotfees5 = 2131296985;
+
+            // aapt resource value: 0x7f0902da
+            public const int tvbuytotfees6 = 2131296986;
+
+            // aapt resource value: 0x7f0902db
+            public const int tvbuytotfees7 = 2131296987;
+
+            // aapt resource value: 0x7f0902dc
+            public const int tvbuytotfees8 = 2131296988;
+
+            // aapt resource value: 0x7f0902dd
+            public const int tvbuyvat3 = 2131296989;
+
+            // aapt resource value: 0x7f0902de
+            public const int tvbuyvat4 = 2131296990;
+
+            // aapt resource value: 0x7f0902df
+            public const int tvbuyvat5 = 2131296991;
+
+            // aapt resource value: 0x7f0902e0
+            public const int tvbuyvat6 = 2131296992;
+
+            // aapt resource value: 0x7f0902e1
+            public const int tvbuyvat7 = 2131296993;
+
+            // aapt resource value: 0x7f0902e2
+            public const int tvbuyvat8 = 2131296994;
+
+            // aapt resource value: 0x7f0902e3
+            public const int tvsellcomm2 = 2131296995;
+
+            // aapt resource value: 0x7f0902e4
+            public const int tvsellcomm3 = 2131296996;
+
+            // aapt resource value: 0x7f0902e5
+            public const int tvsellcomm4 = 2131296997;
+
+            // aapt resource value: 0x7f0902e6
+            public const int tvsellcomm5 = 2131296998;
+
+            // aapt resource value: 0x7f0902e7
+            public const int tvsellgross1 = 2131296999;
+
+            // aapt resource value: 0x7f0902e8
+            public const int tvsellgross2 = 2131297000;
+
+            // aapt resource value: 0x7f0902e9
+            public const int tvsellgross3 = 2131297001;
+
+            // aapt resource value: 0x7f0902ea
+            public const int tvsellgross4 = 2131297002;
+
+            // aapt resource value: 0x7f0902eb
+            public const int tvsellgross5 = 2131297003;
+
+            // aapt resource value: 0x7f0902ec
+            public const int tvsellpse2 = 2131297004;
+
+            // aapt resource value: 0x7f0902ed
+            public const int tvsellpse3 = 2131297005;
+
+            // aapt resource value: 0x7f0902ee
+            public const int tvsellpse4 = 2131297006;
+
+            // aapt resource value: 0x7f0902ef
+            public const int tvsellpse5 = 2131297007;
+
+            // aapt resource value: 0x7f0902f0
+            public const int tvsellsccp1 = 2131297008;
+
+            // aapt resource value: 0x7f0902f1
+            public const int tvsellsccp2 = 2131297009;
+
+            // aapt resource value: 0x7f0902f2
+            public const int tvsellsccp3 = 2131297010;
+
+            // aapt resource value: 0x7f0902f3
+            public const int tvsellsccp4 = 2131297011;
+
+            // aapt resource value: 0x7f0902f4
+            public const int tvsellsccp5 = 2131297012;
+
+            // aapt resource value: 0x7f0902f5
+            public const int tvselltotfees1 = 2131297013;
+
+            // aapt resource value: 0x7f0902f6
+            public const int tvselltotfees2 = 2131297014;
+
+            // aapt resource value: 0x7f0902f7
+            public const int tvselltotfees3 = 2131297015;
+
+            // aapt resource value: 0x7f0902f8
+            public const int tvselltotfees4 = 2131297016;
+
+            // aapt resource value: 0x7f0902f9
+            public const int tvselltotfees5 = 2131297017;
+
+            // aapt resource value: 0x7f0902fa
+            public const int tvsellvat2 = 2131297018;
+
+            // aapt resource value: 0x7f0902fb
+            public const int tvsellvat3 = 2131297019;
+
+            // aapt resource value: 0x7f0902fc
+            public const int tvsellvat4 = 2131297020;
+
+            // aapt resource value: 0x7f0902fd
+            public const int tvsellvat5 = 2131297021;
+
+            // aapt resource value: 0x7f0902fe
+            public const int tvstockcode = 2131297022;
+
             static Id() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }
@@ -2073,6 +2465,79 @@ namespace Miratix {
             }
 
             private Interpolator() {
+            }
+        }
+
+        public class Layout {
+
+            // aapt resource value: 0x7f0c0000
+            public const int about = 2131492864;
+
+            // aapt resource value: 0x7f0c0001
+            public const int activity_main = 2131492865;
+
+            // aapt resource value: 0x7f0c0002
+            public const int copi = 2131492866;
+
+            // aapt resource value: 0x7f0c0003
+            public const int copyright = 2131492867;
+
+            // aapt resource value: 0x7f0c0004
+            public const int settings = 2131492868;
+
+            static Layout() {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+
+            private Layout() {
+            }
+        }
+
+        public class Menu {
+
+            // aapt resource value: 0x7f0d0000
+            public const int popup_menu = 2131558400;
+
+            static Menu() {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+
+            private Menu() {
+            }
+        }
+
+        public class String {
+
+            // aapt resource value: 0x7f0f0000
+            public const int app_name = 2131689472;
+
+            static String() {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+
+            private String() {
+            }
+        }
+
+        public class Style {
+
+            // aapt resource value: 0x7f100000
+            public const int AlertDialogTheme = 2131755008;
+
+            // aapt resource value: 0x7f100001
+            public const int AppTheme = 2131755009;
+
+            // aapt resource value: 0x7f100002
+            public const int BetTextStyle = 2131755010;
+
+            // aapt resource value: 0x7f100003
+            public const int CustomDialog = 2131755011;
+
+            static Style() {
+                global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+            }
+
+            private Style() {
             }
         }
     }

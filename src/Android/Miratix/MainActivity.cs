@@ -8,28 +8,18 @@ using Android.Graphics;
 using Android.Content;
 using Android.Runtime;
 using AndroidX.AppCompat.App;
-using AndroidX.AppCompat.Widget;
 using Android.Widget;
 using Android.OS;
 using AndroidX.CardView.Widget;
-using Android.Animation;
 using Android.Views;
 using Android.Views.Animations;
-using Android.Util;
 using Android.Views.InputMethods;
 using Android.Gms.Ads;
-using Android.Media;
-using Java.IO;
-using Java.Util;
-using Java.Interop;
-using Android.Icu.Text;
-using Google.Android.Material.Snackbar;
-using Google.Android.Material.Dialog;
 using Miratix;
 
 namespace Miratix
 {
-    [Activity(Label = "@string/app_name", Theme = "@style/AppTheme")]
+    [Activity(Label = "@string/app_name", Theme = "@style/AppTheme", MainLauncher = true)]
     public partial class MainActivity : AppCompatActivity, View.IOnTouchListener
     {
         #region Component Design...
@@ -252,19 +242,19 @@ namespace Miratix
         #region -Strings..
         string _currency;
 
-        string bmf1 = "0.00";
-        string bmf2 = "0.00";
-        string bmf3 = "0.00";
-        string bmf4 = "0.00";
-        string bmf5 = "0.00";
-        string bmf6 = "0.00";
-        string bmf7 = "0.00";
-        string bmf8 = "0.00";
-        string smf1 = "0.00";
-        string smf2 = "0.00";
-        string smf3 = "0.00";
-        string smf4 = "0.00";
-        string smf5 = "0.00";
+        string bmf1 = "";
+        string bmf2 = "";
+        string bmf3 = "";
+        string bmf4 = "";
+        string bmf5 = "";
+        string bmf6 = "";
+        string bmf7 = "";
+        string bmf8 = "";
+        string smf1 = "";
+        string smf2 = "";
+        string smf3 = "";
+        string smf4 = "";
+        string smf5 = "";
         #endregion
         #endregion
     }

@@ -1,9 +1,6 @@
 using Android;
 using Android.App;
 using Android.Content;
-using Android.Content.PM;
-using Android.Graphics.Pdf;
-using Android.InputMethodServices;
 using Android.OS;
 using Android.Runtime;
 using Android.Text;
@@ -11,16 +8,9 @@ using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 using AndroidX.AppCompat.App;
-using Com.Google.Android.Gms.Ads;
 using System;
-using Android.Text.Format;
-using Java.Interop;
 using Android.Graphics;
-using Android.App.Job;
-using AndroidX.Core.App;
 using System.Timers;
-using Java.Nio.Channels;
-using Java.Util;
 
 namespace Miratix
 {

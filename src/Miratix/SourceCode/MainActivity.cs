@@ -5,18 +5,11 @@ using AndroidX.AppCompat.App;
 using Android.Runtime;
 using Android.Widget;
 using System;
-using Android.Content.PM;
 using Android.Gms.Ads;
-using Android.Webkit;
 using AndroidX.CardView.Widget;
-using Plugin.InAppBilling;
 using Android.Views;
-using Android.Speech;
 using Android.Graphics;
 using Android.Text;
-using Android.Graphics.Pdf;
-using Com.Google.Android.Material.FloatingActionButton;
-using Com.Google.Android.Material.Snackbar;
 using Android.Net;
 
 namespace Miratix

@@ -4,27 +4,19 @@ using System.Linq.Expressions;
 using System.Globalization;
 using System.Runtime.CompilerServices;
 using Android.App;
-using Android.App.Job;
 using Android.Content;
-using Android.Content.PM;
 using Android.Content.Res;
 using Android.Graphics;
 using Android.OS;
 using Android.Runtime;
-using Android.Util;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 using AndroidX.AppCompat.App;
-using AndroidX.DrawerLayout.Widget;
 
 using Xamarin.Essentials;
-using Google.Android.Material.Snackbar;
-using MiraTix;
 using AlertDialog = AndroidX.AppCompat.App.AlertDialog;
 using Android.Gms.Ads;
-using Android.Gms.Common;
-using Android.Gms.Extensions;
 
 
 namespace Miratix

@@ -11,11 +11,8 @@ using Xamarin.Essentials;
 using System;
 using Android.Gms.Ads;
 using Android.Graphics;
-using Android.Graphics.Drawables;
 using Android.Net;
 using Java.Lang;
-using Android.Icu.Text;
-using Android.Icu.Number;
 
 namespace Miratix  
 {  
@@ -403,6 +400,7 @@ namespace Miratix
 
             content = LayoutInflater.Inflate(Resource.Layout.copyright, null);
             btnfacebook = (TextView)content.FindViewById(Resource.Id.btnfacebook);
+            btnfacebook.Click += Btnfacebook_Click;
 
             //AD
             adView = FindViewById<AdView>(Resource.Id.adview);
