@@ -150,7 +150,7 @@ namespace Android.App
 
     public class Application : Context
     {
-        public static new Context Context => Host.Current.Application;
+        public static Context Context => Host.Current.Application;
     }
 
     public class Activity : Context
