@@ -133,8 +133,7 @@ namespace Android.Content.Res
 {
     public class ColorStateList : Java.Lang.Object
     {
-        public ColorStateList(int[][] states, int[] colors) { DefaultColor = colors[0]; }
-        public int DefaultColor { get; }
+        public ColorStateList(int[][] states, int[] colors) { }
     }
 }
 

@@ -150,7 +150,6 @@ namespace StandIn
             {
                 "TextView" => new TextView(context),
                 "EditText" => new EditText(context),
-                "Button" => new Button(context),
                 "ImageButton" => new ImageButton(context),
                 "LinearLayout" => new LinearLayout(context),
                 "RelativeLayout" => new RelativeLayout(context),

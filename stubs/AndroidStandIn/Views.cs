@@ -73,7 +73,6 @@ namespace Android.Views
         public bool Clickable { get; set; }
         public bool Focusable { get; set; }
         public int Height { get; set; }
-        public int BackgroundResource { get; private set; }
         public Android.OS.IBinder WindowToken => null;
         public ViewTreeObserver ViewTreeObserver { get; } = new ViewTreeObserver();
         public bool IsShown => Visibility == ViewStates.Visible && (Parent == null || Parent.IsShown);
@@ -103,7 +102,7 @@ namespace Android.Views
         public virtual bool OnTouchEvent(MotionEvent e) => Clickable;
         internal bool DispatchTouchEvent(MotionEvent e) => touchListener != null ? touchListener.OnTouch(this, e) : OnTouchEvent(e);
 
-        public void SetBackgroundResource(int resid) { BackgroundResource = resid; }
+        public void SetBackgroundResource(int resid) { }
 
         public bool RequestFocus()
         {
@@ -192,15 +191,13 @@ namespace Android.Widget
         }
 
         public event EventHandler<Android.Text.TextChangedEventArgs> TextChanged;
-        public int CurrentTextColor { get; private set; }
         public PaintFlags PaintFlags { get; set; }
-        public void SetTextColor(Color color) { CurrentTextColor = color; }
-        public void SetTextColor(Android.Content.Res.ColorStateList colors) { CurrentTextColor = colors.DefaultColor; }
+        public void SetTextColor(Color color) { }
+        public void SetTextColor(Android.Content.Res.ColorStateList colors) { }
     }
 
-    public class EditText : TextView { public EditText(Context context) : base(context) { Focusable = true; } }
-    public class Button : TextView { public Button(Context context) : base(context) { Clickable = true; } }
-    public class ImageButton : View { public ImageButton(Context context) : base(context) { Clickable = true; } }
+    public class EditText : TextView { public EditText(Context context) : base(context) { } }
+    public class ImageButton : View { public ImageButton(Context context) : base(context) { } }
     public class LinearLayout : ViewGroup { public LinearLayout(Context context) : base(context) { } }
     public class RelativeLayout : ViewGroup { public RelativeLayout(Context context) : base(context) { } }
     public class FrameLayout : ViewGroup { public FrameLayout(Context context) : base(context) { } }
