@@ -70,6 +70,8 @@ namespace Miratix
             buymanualfee6.Text = "";
             buymanualfee7.Text = "";
             buymanualfee8.Text = "";
+            bmf1 = bmf2 = bmf3 = bmf4 = bmf5 = bmf6 = bmf7 = bmf8 = "";
+            smf1 = smf2 = smf3 = smf4 = smf5 = "";
 
             btnbuyplus1.Visibility = ViewStates.Visible;
             btnsellplus1.Visibility = ViewStates.Visible;

@@ -83,6 +83,11 @@ namespace Miratix.Tests
             Assert.Equal("0", Text("buynetamount2"));
             Assert.Equal("1,100", Text("totalsharesbought"));
             Assert.Equal("5.0185 / share", Text("totalaveragepriceview"));
+
+            Host.Type("buymanualfee2", "10");
+            Host.Type("buymanualfee2", "");
+            Assert.Equal("0", Text("buynetamount2"));
+            Assert.Equal("5.0185 / share", Text("totalaveragepriceview"));
         }
 
         [Fact]
@@ -143,12 +148,19 @@ namespace Miratix.Tests
             Assert.True(Shown("buy2"));
             Assert.False(Shown("btnbuyplus1"));
             Buy(2, "500", "6");
+            Host.Type("buymanualfee2", "9");
 
             Host.Tap("btnbuyminus2");
             Assert.False(Shown("buy2"));
             Assert.Equal("", Text("buyshares2"));
             Assert.Equal("1,000", Text("totalsharesbought"));
             Assert.True(Shown("btnbuyplus1"));
+
+            Host.Tap("btnbuyplus1");
+            Buy(2, "500", "6");
+            Host.Type("targetpriceedit", "");
+            Assert.Equal("", Text("buymanualfee2"));
+            Assert.Equal("8.4000", Text("tvbuytotfees2"));
         }
 
         [Fact]
@@ -174,11 +186,11 @@ namespace Miratix.Tests
             Sell(1, "400", "6");
             Host.Tap("btnbuyplus1");
             Buy(2, "1000", "6.50");
-            Assert.Equal("05.520400", Text("sellbuyave1"));
+            Assert.Equal("5.520400", Text("sellbuyave1"));
             Host.Tap("btnrefreshsell1");
             Host.Press("Continue");
 
-            Assert.Equal("06.021800", Text("sellbuyave1"));
+            Assert.Equal("6.021800", Text("sellbuyave1"));
             Assert.Equal("Loss", Text("gainlosssulat1"));
             Assert.False(Shown("btnrefreshsell1"));
         }
@@ -210,7 +222,7 @@ namespace Miratix.Tests
             string screen = Host.Show();
             Assert.Contains("dialog: Total Fees and Taxes", screen);
             Assert.Contains("Buy Fees:   20.4000", screen);
-            Assert.Contains("Sell Fees:   06.7200", screen);
+            Assert.Contains("Sell Fees:   6.7200", screen);
             Assert.Contains("Total:   27.1200", screen);
         }
 
@@ -226,6 +238,12 @@ namespace Miratix.Tests
             Assert.Contains("Portfolio Size: 100,000.0000", screen);
             Assert.Contains("This Trade: 5.52% of Portfolio", screen);
             Assert.Contains("Risk: 0.54% of Portfolio", screen);
+
+            Host.Press("Dismiss");
+            Settings().Edit().PutString("portfolio", "5").Apply();
+            Restart();
+            Host.Tap("btnalloc1");
+            Assert.Contains("Portfolio Size: 5.0000", Host.Show());
         }
 
         [Fact]
@@ -243,6 +261,7 @@ namespace Miratix.Tests
             Buy(1, "1000", "5.50");
             Host.Tap("btnbuyplus1");
             Buy(2, "500", "6");
+            Host.Type("buymanualfee1", "12");
             Host.Type("targetpriceedit", "7");
             Host.Tap("btnoption");
             Host.ChooseMenu("Clear all");
@@ -253,6 +272,11 @@ namespace Miratix.Tests
             Assert.Equal("00", Text("totalsharesbought"));
             Assert.False(Shown("buy2"));
             Assert.Contains("toast: Done", Host.Show());
+
+            Buy(1, "1000", "5.50");
+            Host.Type("targetpriceedit", "");
+            Assert.Equal("", Text("buymanualfee1"));
+            Assert.Equal("20.4000", Text("tvbuytotfees1"));
         }
 
         [Fact]
@@ -280,6 +304,12 @@ namespace Miratix.Tests
             Assert.Equal("5,520.4000", Text("totalamount"));
             Assert.Equal("185.1200", Text("sellgain1"));
             Assert.Equal("26.36%", Text("targetpercview"));
+
+            Host.Type("buymanualfee1", "12");
+            Host.Type("buyshares1", "1000");
+            Restart();
+            Assert.Equal("12", Text("buymanualfee1"));
+            Assert.Equal("5,512.0000", Text("totalamount"));
         }
 
         [Fact]
@@ -290,7 +320,6 @@ namespace Miratix.Tests
             Host.Back();
             Assert.True(Shown("cardbar"));
 
-            Host.Advance(2500);
             Host.Back();
             Assert.Contains("toast: Tap back again to exit", Host.Show());
             Host.Advance(2500);
@@ -335,6 +364,11 @@ namespace Miratix.Tests
             Assert.Equal("999", Text("targetpriceedit"));
             Host.View<EditText>("buyshares1").RequestFocus();
             Assert.Equal("1234", Text("buyshares1"));
+
+            Host.Type("buyshares1", ".");
+            Host.View<EditText>("buyprice1").RequestFocus();
+            Host.View<EditText>("buyshares1").RequestFocus();
+            Assert.Equal(".", Text("buyshares1"));
         }
 
         [Fact]

@@ -470,7 +470,7 @@ namespace Miratix
             string s = sellshares1.Text;
             if (f == false)
             {
-                if (s != "" && s != "0" && s != "00")
+                if (s != "" && s != "0" && s != "00" && s != ".")
                 {
                     
                     double d1 = Convert.ToDouble(s);
@@ -486,7 +486,7 @@ namespace Miratix
             else
             {
                 
-                if (s != "" && s != "0" && s != "00")
+                if (s != "" && s != "0" && s != "00" && s != ".")
                 {
                     double d2 = Convert.ToDouble(s);
                     sellshares1.Text = d2.ToString();
@@ -499,7 +499,7 @@ namespace Miratix
             string s = sellshares2.Text;
             if (f == false)
             {
-                if (s != "" && s != "0" && s != "00")
+                if (s != "" && s != "0" && s != "00" && s != ".")
                 {
                     double d1 = Convert.ToDouble(s);
                     if (d1 > 999)
@@ -514,7 +514,7 @@ namespace Miratix
                 else
             {
                 
-                if (s != "" && s != "0" && s != "00")
+                if (s != "" && s != "0" && s != "00" && s != ".")
                 {
                     double d2 = Convert.ToDouble(s);
                     sellshares2.Text = d2.ToString();
@@ -528,7 +528,7 @@ namespace Miratix
             string s = sellshares3.Text;
             if (f == false)
             {
-                if (s != "" && s != "0" && s != "00")
+                if (s != "" && s != "0" && s != "00" && s != ".")
                 {
 
                     double d1 = Convert.ToDouble(s);
@@ -544,7 +544,7 @@ namespace Miratix
             else
             {
                 
-                if (s != "" && s != "0" && s != "00")
+                if (s != "" && s != "0" && s != "00" && s != ".")
                 {
                     double d2 = Convert.ToDouble(s);
                     sellshares3.Text = d2.ToString();
@@ -557,7 +557,7 @@ namespace Miratix
             string s = sellshares4.Text;
             if (f == false)
             {
-                if (s != "" && s != "0" && s != "00")
+                if (s != "" && s != "0" && s != "00" && s != ".")
                 {
                     double d1 = Convert.ToDouble(s);
                     if (d1 > 999)
@@ -572,7 +572,7 @@ namespace Miratix
             else
             {
                 
-                if (s != "" && s != "0" && s != "00")
+                if (s != "" && s != "0" && s != "00" && s != ".")
                 {
                     double d2 = Convert.ToDouble(s);
                     sellshares4.Text = d2.ToString();
@@ -586,7 +586,7 @@ namespace Miratix
             string s = sellshares5.Text;
             if (f == false)
             {
-                if (s != "" && s != "0" && s != "00")
+                if (s != "" && s != "0" && s != "00" && s != ".")
                 {
                     double d1 = Convert.ToDouble(s);
                     if (d1 > 999)
@@ -601,7 +601,7 @@ namespace Miratix
             else
             {
                 
-                if (s != "" && s != "0" && s != "00")
+                if (s != "" && s != "0" && s != "00" && s != ".")
                 {
                     double d2 = Convert.ToDouble(s);
                     sellshares5.Text = d2.ToString();

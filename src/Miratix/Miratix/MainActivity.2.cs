@@ -635,7 +635,7 @@ namespace Miratix
                 double totalsh = Convert.ToDouble(totalshare);
                 double totalshareamount1 = Convert.ToDouble(totalshareamount);
                 double totalavera = totalshareamount1 / totalsh;
-                totalaverage.Text = totalavera.ToString("0,0.000000");
+                totalaverage.Text = totalavera.ToString("#,0.000000");
                 if (totalaverage.Text != "NaN")
                 {
                     if (totalavera > 999)

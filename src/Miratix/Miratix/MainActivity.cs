@@ -496,7 +496,7 @@ namespace Miratix
 
 			if (!hasFous)
 			{
-				if (shares != "" && shares != "0" && shares != "00")
+				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
 					double number = Convert.ToDouble(shares);
 					if (number > 999)
@@ -510,7 +510,7 @@ namespace Miratix
 			}
 			else
 			{
-				if (shares != "" && shares != "0" && shares != "00")
+				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
 					double number = Convert.ToDouble(shares);
 					buyshares1.Text = number.ToString();
@@ -525,7 +525,7 @@ namespace Miratix
 
 			if (!hasFous)
 			{
-				if (shares != "" && shares != "0" && shares != "00")
+				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
 					double number = Convert.ToDouble(shares);
 					if (number > 999)
@@ -539,7 +539,7 @@ namespace Miratix
 			}
 			else
 			{
-				if (shares != "" && shares != "0" && shares != "00")
+				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
 					double number = Convert.ToDouble(shares);
 					buyshares2.Text = number.ToString();
@@ -554,7 +554,7 @@ namespace Miratix
 
 			if (!hasFous)
 			{
-				if (shares != "" && shares != "0" && shares != "00")
+				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
 					double number = Convert.ToDouble(shares);
 					if (number > 999)
@@ -568,7 +568,7 @@ namespace Miratix
 			}
 			else
 			{
-				if (shares != "" && shares != "0" && shares != "00")
+				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
 					double number = Convert.ToDouble(shares);
 					buyshares3.Text = number.ToString();
@@ -583,7 +583,7 @@ namespace Miratix
 
 			if (!hasFous)
 			{
-				if (shares != "" && shares != "0" && shares != "00")
+				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
 					double number = Convert.ToDouble(shares);
 					if (number > 999)
@@ -597,7 +597,7 @@ namespace Miratix
 			}
 			else
 			{
-				if (shares != "" && shares != "0" && shares != "00")
+				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
 					double number = Convert.ToDouble(shares);
 					buyshares4.Text = number.ToString();
@@ -612,7 +612,7 @@ namespace Miratix
 
 			if (!hasFous)
 			{
-				if (shares != "" && shares != "0" && shares != "00")
+				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
 					double number = Convert.ToDouble(shares);
 					if (number > 999)
@@ -626,7 +626,7 @@ namespace Miratix
 			}
 			else
 			{
-				if (shares != "" && shares != "0" && shares != "00")
+				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
 					double number = Convert.ToDouble(shares);
 					buyshares5.Text = number.ToString();
@@ -641,7 +641,7 @@ namespace Miratix
 
 			if (!hasFous)
 			{
-				if (shares != "" && shares != "0" && shares != "00")
+				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
 					double number = Convert.ToDouble(shares);
 					if (number > 999)
@@ -655,7 +655,7 @@ namespace Miratix
 			}
 			else
 			{
-				if (shares != "" && shares != "0" && shares != "00")
+				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
 					double number = Convert.ToDouble(shares);
 					buyshares6.Text = number.ToString();
@@ -670,7 +670,7 @@ namespace Miratix
 
 			if (!hasFous)
 			{
-				if (shares != "" && shares != "0" && shares != "00")
+				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
 					double number = Convert.ToDouble(shares);
 					if (number > 999)
@@ -684,7 +684,7 @@ namespace Miratix
 			}
 			else
 			{
-				if (shares != "" && shares != "0" && shares != "00")
+				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
 					double number = Convert.ToDouble(shares);
 					buyshares7.Text = number.ToString();
@@ -699,7 +699,7 @@ namespace Miratix
 
 			if (!hasFous)
 			{
-				if (shares != "" && shares != "0" && shares != "00")
+				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
 					double number = Convert.ToDouble(shares);
 					if (number > 999)
@@ -713,7 +713,7 @@ namespace Miratix
 			}
 			else
 			{
-				if (shares != "" && shares != "0" && shares != "00")
+				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
 					double number = Convert.ToDouble(shares);
 					buyshares8.Text = number.ToString();
@@ -785,11 +785,10 @@ namespace Miratix
 				else
 				{
 					Toast.MakeText(this, "Tap back again to exit", ToastLength.Short).Show();
+					doublebacktoexitpressedonce = true;
+					new Handler().PostDelayed(() => { doublebacktoexitpressedonce = false; }, 2000);
 				}
 			}
-
-			doublebacktoexitpressedonce = true;
-			new Handler().PostDelayed(() => { doublebacktoexitpressedonce = false; }, 2000);
 		}
 
 		private void GetPositionSize(TextView aveprice, TextView sharesonhand, TextView positionsize)

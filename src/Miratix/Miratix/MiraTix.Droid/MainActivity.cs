@@ -549,6 +549,16 @@ namespace Miratix
                             tvtotfees.Text = tf.ToString("0.0000");
                         }
                     }
+                    else if (txtshare != "" && txtshare != "0" && txtshare != "." && txtprice == "00")
+                    {
+                        aveprice.Text = "0";
+                        netamount.Text = "0";
+                        tvtotfees.Text = "0";
+                        if (totalamount.Text == "")
+                        {
+                            totalamount.Text = "0";
+                        }
+                    }
                 }
         private void Sellsharestextchanged(TextView sharesonhand, EditText sellshare, ImageButton sellpaste)
         {

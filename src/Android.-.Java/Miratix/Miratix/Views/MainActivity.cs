@@ -964,7 +964,7 @@ namespace Miratix
                 {
                     risk = "<No Stop Loss Price set>";
                 }
-                string p = _portfolio.ToString("0,0.0000");
+                string p = _portfolio.ToString("#,0.0000");
 
                 Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(this,Resource.Style.CustomDialog);
                 builder.SetTitle("Portfolio Allocation & Risk");
@@ -1030,6 +1030,7 @@ namespace Miratix
                 buy2.Visibility = ViewStates.Gone;
                 buyshares2.Text = "";
                 buyprice2.Text = "";
+                bmf2 = "";
                 btnbuyplus1.Visibility = ViewStates.Visible;
             };
 
@@ -1038,6 +1039,7 @@ namespace Miratix
                 buy3.Visibility = ViewStates.Gone;
                 buyshares3.Text = "";
                 buyprice3.Text = "";
+                bmf3 = "";
                 btnbuyplus2.Visibility = ViewStates.Visible;
                 btnbuyminus2.Visibility = ViewStates.Visible;
             };
@@ -1047,6 +1049,7 @@ namespace Miratix
                 buy4.Visibility = ViewStates.Gone;
                 buyshares4.Text = "";
                 buyprice4.Text = "";
+                bmf4 = "";
                 btnbuyplus3.Visibility = ViewStates.Visible;
                 btnbuyminus3.Visibility = ViewStates.Visible;
             };
@@ -1056,6 +1059,7 @@ namespace Miratix
                 buy5.Visibility = ViewStates.Gone;
                 buyshares5.Text = "";
                 buyprice5.Text = "";
+                bmf5 = "";
                 btnbuyplus4.Visibility = ViewStates.Visible;
                 btnbuyminus4.Visibility = ViewStates.Visible;
             };
@@ -1065,6 +1069,7 @@ namespace Miratix
                 buy6.Visibility = ViewStates.Gone;
                 buyshares6.Text = "";
                 buyprice6.Text = "";
+                bmf6 = "";
                 btnbuyplus5.Visibility = ViewStates.Visible;
                 btnbuyminus5.Visibility = ViewStates.Visible;
             };
@@ -1074,6 +1079,7 @@ namespace Miratix
                 buy7.Visibility = ViewStates.Gone;
                 buyshares7.Text = "";
                 buyprice7.Text = "";
+                bmf7 = "";
                 btnbuyplus6.Visibility = ViewStates.Visible;
                 btnbuyminus6.Visibility = ViewStates.Visible;
             };
@@ -1083,6 +1089,7 @@ namespace Miratix
                 buy8.Visibility = ViewStates.Gone;
                 buyshares8.Text = "";
                 buyprice8.Text = "";
+                bmf8 = "";
                 btnbuyplus7.Visibility = ViewStates.Visible;
                 btnbuyminus7.Visibility = ViewStates.Visible;
             };
@@ -1119,6 +1126,7 @@ namespace Miratix
                 sell2.Visibility = ViewStates.Gone;
                 sellshares2.Text = "";
                 sellprice2.Text = "";
+                smf2 = "";
                 btnsellplus1.Visibility = ViewStates.Visible;
             };
 
@@ -1127,6 +1135,7 @@ namespace Miratix
                 sell3.Visibility = ViewStates.Gone;
                 sellshares3.Text = "";
                 sellprice3.Text = "";
+                smf3 = "";
                 btnsellplus2.Visibility = ViewStates.Visible;
                 btnsellminus2.Visibility = ViewStates.Visible;
             };
@@ -1136,6 +1145,7 @@ namespace Miratix
                 sell4.Visibility = ViewStates.Gone;
                 sellshares4.Text = "";
                 sellprice4.Text = "";
+                smf4 = "";
                 btnsellplus3.Visibility = ViewStates.Visible;
                 btnsellminus3.Visibility = ViewStates.Visible;
             };
@@ -1145,6 +1155,7 @@ namespace Miratix
                 sell5.Visibility = ViewStates.Gone;
                 sellshares5.Text = "";
                 sellprice5.Text = "";
+                smf5 = "";
                 btnsellplus4.Visibility = ViewStates.Visible;
                 btnsellminus4.Visibility = ViewStates.Visible;
             };
