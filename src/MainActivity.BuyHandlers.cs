@@ -491,10 +491,10 @@ namespace Miratix
 
 		private void Buyshares1_FocusChange(object sender, View.FocusChangeEventArgs e)
 		{
-			bool hasFous = e.HasFocus;
+			bool hasFocus = e.HasFocus;
 			string shares = buyshares1.Text;
 
-			if (!hasFous)
+			if (!hasFocus)
 			{
 				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
@@ -520,10 +520,10 @@ namespace Miratix
 
 		private void Buyshares2_FocusChange(object sender, View.FocusChangeEventArgs e)
 		{
-			bool hasFous = e.HasFocus;
+			bool hasFocus = e.HasFocus;
 			string shares = buyshares2.Text;
 
-			if (!hasFous)
+			if (!hasFocus)
 			{
 				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
@@ -549,10 +549,10 @@ namespace Miratix
 
 		private void Buyshares3_FocusChange(object sender, View.FocusChangeEventArgs e)
 		{
-			bool hasFous = e.HasFocus;
+			bool hasFocus = e.HasFocus;
 			string shares = buyshares3.Text;
 
-			if (!hasFous)
+			if (!hasFocus)
 			{
 				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
@@ -578,10 +578,10 @@ namespace Miratix
 
 		private void Buyshares4_FocusChange(object sender, View.FocusChangeEventArgs e)
 		{
-			bool hasFous = e.HasFocus;
+			bool hasFocus = e.HasFocus;
 			string shares = buyshares4.Text;
 
-			if (!hasFous)
+			if (!hasFocus)
 			{
 				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
@@ -607,10 +607,10 @@ namespace Miratix
 
 		private void Buyshares5_FocusChange(object sender, View.FocusChangeEventArgs e)
 		{
-			bool hasFous = e.HasFocus;
+			bool hasFocus = e.HasFocus;
 			string shares = buyshares5.Text;
 
-			if (!hasFous)
+			if (!hasFocus)
 			{
 				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
@@ -636,10 +636,10 @@ namespace Miratix
 
 		private void Buyshares6_FocusChange(object sender, View.FocusChangeEventArgs e)
 		{
-			bool hasFous = e.HasFocus;
+			bool hasFocus = e.HasFocus;
 			string shares = buyshares6.Text;
 
-			if (!hasFous)
+			if (!hasFocus)
 			{
 				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
@@ -665,10 +665,10 @@ namespace Miratix
 
 		private void Buyshares7_FocusChange(object sender, View.FocusChangeEventArgs e)
 		{
-			bool hasFous = e.HasFocus;
+			bool hasFocus = e.HasFocus;
 			string shares = buyshares7.Text;
 
-			if (!hasFous)
+			if (!hasFocus)
 			{
 				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
@@ -694,10 +694,10 @@ namespace Miratix
 
 		private void Buyshares8_FocusChange(object sender, View.FocusChangeEventArgs e)
 		{
-			bool hasFous = e.HasFocus;
+			bool hasFocus = e.HasFocus;
 			string shares = buyshares8.Text;
 
-			if (!hasFous)
+			if (!hasFocus)
 			{
 				if (shares != "" && shares != "0" && shares != "00" && shares != ".")
 				{
@@ -793,24 +793,24 @@ namespace Miratix
 
 		private void GetPositionSize(TextView aveprice, TextView sharesonhand, TextView positionsize)
 		{
-			string ap = aveprice.Text;
-			double Ap = 0;
-			string socc = sharesonhand.Text;
-			double Socc = 0;
+			string txtaveprice = aveprice.Text;
+			double daveprice = 0;
+			string txtshares = sharesonhand.Text;
+			double dshares = 0;
 
 			try
 			{
-				if (ap != "")
+				if (txtaveprice != "")
 				{
-					Ap = Convert.ToDouble(ap);
+					daveprice = Convert.ToDouble(txtaveprice);
 				}
 
-				if (socc != "")
+				if (txtshares != "")
 				{
-					Socc = Convert.ToDouble(socc);
+					dshares = Convert.ToDouble(txtshares);
 				}
 
-				double v = Ap * Socc;
+				double v = daveprice * dshares;
 
 				if (v > 999)
 				{

@@ -196,7 +196,7 @@ namespace Miratix
         #endregion
 
         #region -AdMob..
-        global::Android.Gms.Ads.AdView adView;
+        AdView adView;
         AdRequest adRequest;
         #endregion
 

@@ -75,7 +75,7 @@ namespace Miratix
         private void Targetpricetextchanged(EditText targetprice, TextView targetperc, TextView netamount, TextView totalsharesbought)
         {
             string txtshare = totalsharesbought.Text;
-            string txttargetprice = ((TextView)targetprice).Text;
+            string txttargetprice = targetprice.Text;
             string txtnetamount = netamount.Text;
             
 
@@ -93,9 +93,9 @@ namespace Miratix
                     if (sshares !=0)
                         f = dshare / sshares;
                     
-                    double numFloof = Math.Truncate(f);
+                    double lots = Math.Truncate(f);
                     double fee4;
-                    fee4 = numFloof * sfees;
+                    fee4 = lots * sfees;
                     if (sellcap != 0)
                     {
                         if (sellcap < fee4)
@@ -154,7 +154,7 @@ namespace Miratix
         private void Cutpricetextchanged(EditText cutprice, TextView cutperc, TextView netamount, TextView totalsharesbought)
         {
             string txtshare = totalsharesbought.Text;
-            string txtcutprice = ((TextView)cutprice).Text;
+            string txtcutprice = cutprice.Text;
             string txtnetamount = netamount.Text;
 
             try
@@ -171,9 +171,9 @@ namespace Miratix
                     double f = 0;
                     if (sshares!=0)
                         f = dshare / sshares;
-                    double numFloof = Math.Truncate(f);
+                    double lots = Math.Truncate(f);
                     double fee4;
-                    fee4 = numFloof * sfees;
+                    fee4 = lots * sfees;
                     if (sellcap != 0)
                     {
                         if (sellcap < fee4)
@@ -239,8 +239,8 @@ namespace Miratix
 
                 try
                 {
-                    string txtshare = ((TextView)buyshare).Text;
-                    string txtprice = ((TextView)buyprice).Text;
+                    string txtshare = buyshare.Text;
+                    string txtprice = buyprice.Text;
                 if (txtshare != "" && txtshare != "0" && txtshare != "."
                         && txtprice != ""  && txtprice != "0" && txtprice != "." && txtprice != "0." && txtprice != "00")
                     {
@@ -258,9 +258,9 @@ namespace Miratix
                         
                         if (bshares !=0)
                             f = dshare / bshares;
-                        double numFloof = Math.Truncate(f);
+                        double lots = Math.Truncate(f);
                         double fee4;
-                        fee4 = numFloof * bfees;
+                        fee4 = lots * bfees;
                         if (buycap != 0)
                         {
                             if (buycap < fee4)
@@ -384,8 +384,8 @@ namespace Miratix
         }    
         private void BuyManualFeetextchanged(EditText buymfee, EditText buyshare, EditText buyprice, TextView aveprice, TextView netamount, TextView tvfee1, TextView tvfee2, TextView tvfee3, TextView tvfee4, TextView tvtotfees)
         {
-            string txtshare = ((TextView)buyshare).Text;
-            string txtprice = ((TextView)buyprice).Text;
+            string txtshare = buyshare.Text;
+            string txtprice = buyprice.Text;
             string txtmfee = netamount.Text;
             try
             {
@@ -400,7 +400,7 @@ namespace Miratix
                     double dprice = Convert.ToDouble(txtprice);
                     double gross = dshare * dprice;
 
-                    string txtf = ((TextView)buymfee).Text;
+                    string txtf = buymfee.Text;
                     double buyfee = Convert.ToDouble(txtf);
 
                     double dnetamount = gross + buyfee;
@@ -446,7 +446,7 @@ namespace Miratix
         private void Getbuyfeesformanual(TextView buyhprice, EditText buyshare, TextView aveprice, TextView netamount, TextView tvfee1, TextView tvfee2, TextView tvfee3, TextView tvfee4, TextView tvgross, TextView tvtotfees)
         {
 
-                    string txtshare = ((TextView)buyshare).Text;
+                    string txtshare = buyshare.Text;
                     string txtprice = buyhprice.Text;
       
                     if (txtshare != "" && txtshare != "0" && txtshare != "."
@@ -463,9 +463,9 @@ namespace Miratix
 
                         if (bshares != 0)
                             f = dshare / bshares;
-                        double numFloof = Math.Truncate(f);
+                        double lots = Math.Truncate(f);
                         double fee4;
-                        fee4 = numFloof * bfees;
+                        fee4 = lots * bfees;
                         if (buycap != 0)
                         {
                             if (buycap < fee4)
@@ -562,7 +562,7 @@ namespace Miratix
                 }
         private void Sellsharestextchanged(TextView sharesonhand, EditText sellshare, ImageButton sellpaste)
         {
-            if (((TextView)sellshare).Text == "" && sharesonhand.Text != "" && sharesonhand.Text != "00")
+            if (sellshare.Text == "" && sharesonhand.Text != "" && sharesonhand.Text != "00")
             {
                 sellpaste.Visibility = ViewStates.Visible;
             }
@@ -574,7 +574,7 @@ namespace Miratix
         private void btnsellpastevisible()
         {
 
-            if (((TextView)sellshares1).Text == "")
+            if (sellshares1.Text == "")
             {
                 btnsellpaste1.Visibility = ViewStates.Visible;
             }
@@ -583,7 +583,7 @@ namespace Miratix
                 btnsellpaste1.Visibility = ViewStates.Gone;
             }
 
-            if (((TextView)sellshares2).Text == "")
+            if (sellshares2.Text == "")
             {
                 btnsellpaste2.Visibility = ViewStates.Visible;
             }
@@ -592,7 +592,7 @@ namespace Miratix
                 btnsellpaste2.Visibility = ViewStates.Gone;
             }
 
-            if (((TextView)sellshares3).Text == "")
+            if (sellshares3.Text == "")
             {
                 btnsellpaste3.Visibility = ViewStates.Visible;
             }
@@ -601,7 +601,7 @@ namespace Miratix
                 btnsellpaste3.Visibility = ViewStates.Gone;
             }
 
-            if (((TextView)sellshares4).Text == "")
+            if (sellshares4.Text == "")
             {
                 btnsellpaste4.Visibility = ViewStates.Visible;
             }
@@ -610,7 +610,7 @@ namespace Miratix
                 btnsellpaste4.Visibility = ViewStates.Gone;
             }
 
-            if (((TextView)sellshares5).Text == "")
+            if (sellshares5.Text == "")
             {
                 btnsellpaste5.Visibility = ViewStates.Visible;
             }
@@ -634,8 +634,8 @@ namespace Miratix
 
                 try
                 {
-                    string txtshare = ((TextView)sellshare).Text;
-                    string txtprice = ((TextView)sellprice).Text;
+                    string txtshare = sellshare.Text;
+                    string txtprice = sellprice.Text;
                     string txtbuyave = sellbuyave.Text;
                     if (sellbuyave.Text == "")
                     {
@@ -658,9 +658,9 @@ namespace Miratix
                         
                         if (sshares != 0)
                             f = dshare / sshares;
-                        double numFloof = Math.Truncate(f);
+                        double lots = Math.Truncate(f);
                         double fee4;
-                        fee4 = numFloof * sfees;
+                        fee4 = lots * sfees;
                         if (sellcap != 0)
                         {
                             if (sellcap < fee4)
@@ -797,9 +797,9 @@ namespace Miratix
                    
                         if (sshares != 0)
                             f = dshare / sshares;
-                        double numFloof = Math.Truncate(f);
+                        double lots = Math.Truncate(f);
                         double fee4;
-                        fee4 = numFloof * sfees;
+                        fee4 = lots * sfees;
                         if (sellcap != 0)
                         {
                             if (sellcap < fee4)
@@ -915,8 +915,8 @@ namespace Miratix
         }
         private void SellManualFeetextchanged(EditText sellmfee, EditText sellshare, EditText sellprice, TextView aveprice, TextView netamount, TextView tvfee1, TextView tvfee2, TextView tvfee3, TextView tvfee4, TextView tvtotfees, TextView sellgain, TextView sellgainperc, TextView totalaverageprice, TextView sellbuyave, TextView gainlosssulat, TextView sellcur)
         {
-            string txtshare = ((TextView)sellshare).Text;
-            string txtprice = ((TextView)sellprice).Text;
+            string txtshare = sellshare.Text;
+            string txtprice = sellprice.Text;
             string txtbuyave = sellbuyave.Text;
             string txtnet = netamount.Text;
             if (sellbuyave.Text == "")
@@ -937,7 +937,7 @@ namespace Miratix
                             double dprice = Convert.ToDouble(txtprice, CultureInfo.CurrentCulture);
                             sellbuyave.Text = txtbuyave;
                             double gross = dshare * dprice;
-                            string txtf = ((TextView)sellmfee).Text;
+                            string txtf = sellmfee.Text;
                             double sellfee = Convert.ToDouble(txtf);
                             double dnetamount = gross - sellfee;
                             double averageprice = dnetamount / dshare;
@@ -985,7 +985,7 @@ namespace Miratix
                         double dbuyprice = Convert.ToDouble(txtbuyave, CultureInfo.CurrentCulture);
                         sellbuyave.Text = txtbuyave;
                         double gross = dshare * dprice;
-                        string txtf = ((TextView)sellmfee).Text;
+                        string txtf = sellmfee.Text;
                         double sellfee = Convert.ToDouble(txtf);
                         double dnetamount = gross - sellfee;
                         double averageprice = dnetamount / dshare;

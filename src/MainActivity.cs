@@ -435,12 +435,10 @@ namespace Miratix
 
                 prefEditor.Apply();
             }
-            string ar = "";
-
-            ar = "ca-app-pub-XXXXXXXXXXXXXXXX~XXXXXXXXXX";
+            string adMobAppId = "ca-app-pub-XXXXXXXXXXXXXXXX~XXXXXXXXXX";
 
             // Initialize the Mobile Ads SDK.
-            MobileAds.Initialize(ApplicationContext, ar);
+            MobileAds.Initialize(ApplicationContext, adMobAppId);
 
             totalgain.TextChanged += (object sender, TextChangedEventArgs e) => {
 
@@ -850,39 +848,39 @@ namespace Miratix
             {
                 if (normalpageba == true)
                 {                    
-                    PopupMenu luks = new PopupMenu(this, btnoption);
-                    Java.Lang.Reflect.Field field = luks.Class.GetDeclaredField("mPopup");
+                    PopupMenu popup = new PopupMenu(this, btnoption);
+                    Java.Lang.Reflect.Field field = popup.Class.GetDeclaredField("mPopup");
 
                     field.Accessible = true;
-                    Java.Lang.Object obj = field.Get(luks);
+                    Java.Lang.Object obj = field.Get(popup);
                     Java.Lang.Reflect.Method method = obj.Class.GetDeclaredMethod("setForceShowIcon", Java.Lang.Boolean.Type);
                     method.Invoke(obj, true);
 
-                    luks.Inflate(Resource.Menu.popup_menu);
-                    luks.Show();
+                    popup.Inflate(Resource.Menu.popup_menu);
+                    popup.Show();
 
-                    luks.MenuItemClick += (s1, arg1) =>
+                    popup.MenuItemClick += (s1, arg1) =>
                     {
-                        string ddd = arg1.Item.TitleFormatted.ToString();
+                        string title = arg1.Item.TitleFormatted.ToString();
 
-                        if (ddd == "Clear all")
+                        if (title == "Clear all")
                         {
                             Clearall();                            
                         }
-                        else if (ddd == "Save")
+                        else if (title == "Save")
                         {
                             Intent ge = new Intent(this, typeof(CopiActivity));
                             ge.PutExtra("msg", "x");
                             StartActivity(ge);
                             OverridePendingTransition(Resource.Animation.slide_out_left, Resource.Animation.slide_out_right);
                         }
-                        else if (ddd == "Settings")
+                        else if (title == "Settings")
                         {
                             Intent intent = new Intent(this, typeof(SettingsActivity));
                             StartActivity(intent);
                             OverridePendingTransition(Resource.Animation.slide_out_left, Resource.Animation.slide_out_right);
                         }
-                        else if (ddd == "Contact Developer")
+                        else if (title == "Contact Developer")
                         {
                             try
                             {
@@ -899,14 +897,14 @@ namespace Miratix
                             }
 
                         }
-                        else if (ddd == "About")
+                        else if (title == "About")
                         {
                             Intent intent = new Intent(this, typeof(AboutActivity));
                             StartActivity(intent);
 
                             OverridePendingTransition(Resource.Animation.slide_out_left, Resource.Animation.slide_out_right);
                         }
-                        else if (ddd == "✭ Copi ✭")
+                        else if (title == "✭ Copi ✭")
                         {
 
                             Intent intent = new Intent(this, typeof(CopiActivity));
