@@ -1,4 +1,5 @@
 using Android.Content;
+using Android.Widget;
 
 namespace Miratix
 {
@@ -35,7 +36,14 @@ namespace Miratix
             builder.SetMessage("If you enjoy using " + APP_TITLE + ", please take a moment to rate it. Thanks for your support!");
             builder.SetPositiveButton("Rate " + APP_TITLE, (sender, args) =>
             {
-                mContext.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("market://details?id=" + APP_PNAME)));
+                try
+                {
+                    mContext.StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse("market://details?id=" + APP_PNAME)));
+                }
+                catch (ActivityNotFoundException e)
+                {
+                    Toast.MakeText(mContext, e.Message, ToastLength.Short).Show();
+                }
                 editor.PutBoolean("dontshowagain", true);
                 editor.Apply();
             });

@@ -43,7 +43,7 @@ namespace Miratix
 			catch (FormatException er)
 			{
 				Console.Write("Exception Thrown: ");
-				Console.Write("{0}", er.GetType(), er.Message);
+				Console.Write("{0}: {1}", er.GetType(), er.Message);
 
 				Toast.MakeText(this, er.Message, ToastLength.Short).Show();
 			}
@@ -74,7 +74,7 @@ namespace Miratix
 			catch (FormatException er)
 			{
 				Console.Write("Exception Thrown: ");
-				Console.Write("{0}", er.GetType(), er.Message);
+				Console.Write("{0}: {1}", er.GetType(), er.Message);
 
 				Toast.MakeText(this, er.Message, ToastLength.Short).Show();
 			}
@@ -104,7 +104,7 @@ namespace Miratix
 			catch (FormatException er)
 			{
 				Console.Write("Exception Thrown: ");
-				Console.Write("{0}", er.GetType(), er.Message);
+				Console.Write("{0}: {1}", er.GetType(), er.Message);
 
 				Toast.MakeText(this, er.Message, ToastLength.Short).Show();
 			}
@@ -134,7 +134,7 @@ namespace Miratix
 			catch (FormatException er)
 			{
 				Console.Write("Exception Thrown: ");
-				Console.Write("{0}", er.GetType(), er.Message);
+				Console.Write("{0}: {1}", er.GetType(), er.Message);
 				
 				Toast.MakeText(this, er.Message, ToastLength.Short).Show();
 			}
@@ -164,7 +164,7 @@ namespace Miratix
 			catch (FormatException er)
 			{
 				Console.Write("Exception Thrown: ");
-				Console.Write("{0}", er.GetType(), er.Message);
+				Console.Write("{0}: {1}", er.GetType(), er.Message);
 				
 				Toast.MakeText(this, er.Message, ToastLength.Short).Show();
 			}
@@ -194,7 +194,7 @@ namespace Miratix
 			catch (FormatException er)
 			{
 				Console.Write("Exception Thrown: ");
-				Console.Write("{0}", er.GetType(), er.Message);
+				Console.Write("{0}: {1}", er.GetType(), er.Message);
 				
 				Toast.MakeText(this, er.Message, ToastLength.Short).Show();
 			}
@@ -226,7 +226,7 @@ namespace Miratix
 			catch (FormatException er)
 			{
 				Console.Write("Exception Thrown: ");
-				Console.Write("{0}", er.GetType(), er.Message);
+				Console.Write("{0}: {1}", er.GetType(), er.Message);
 				
 				Toast.MakeText(this, er.Message, ToastLength.Short).Show();
 			}
@@ -835,7 +835,7 @@ namespace Miratix
 			catch (FormatException er)
 			{
 				Console.Write("Exception Thrown: ");
-				Console.Write("{0}", er.GetType(), er.Message);
+				Console.Write("{0}: {1}", er.GetType(), er.Message);
 
 				Toast.MakeText(this, er.Message, ToastLength.Short).Show();
 			}

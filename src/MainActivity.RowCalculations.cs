@@ -147,7 +147,7 @@ namespace Miratix
                 // capture more information about \
                 // exceptions derived from FormatException
                 System.Console.Write("Exception Thrown: ");
-                System.Console.Write("{0}", e.GetType(), e.Message);
+                System.Console.Write("{0}: {1}", e.GetType(), e.Message);
                 Toast.MakeText(this, e.Message, ToastLength.Short).Show();
             }
         }
@@ -230,7 +230,7 @@ namespace Miratix
                 // capture more information about \
                 // exceptions derived from FormatException
                 System.Console.Write("Exception Thrown: ");
-                System.Console.Write("{0}", e.GetType(), e.Message);
+                System.Console.Write("{0}: {1}", e.GetType(), e.Message);
                 Toast.MakeText(this, e.Message, ToastLength.Short).Show();
             }
         }
@@ -377,7 +377,7 @@ namespace Miratix
                     // capture more information about \
                     // exceptions derived from FormatException
                     System.Console.Write("Exception Thrown: ");
-                    System.Console.Write("{0}", e.GetType(), e.Message);
+                    System.Console.Write("{0}: {1}", e.GetType(), e.Message);
                     Toast.MakeText(this, e.Message, ToastLength.Short).Show();
                 }
            
@@ -439,7 +439,7 @@ namespace Miratix
                 // capture more information about \
                 // exceptions derived from FormatException
                 System.Console.Write("Exception Thrown: ");
-                System.Console.Write("{0}", e.GetType(), e.Message);
+                System.Console.Write("{0}: {1}", e.GetType(), e.Message);
                 Toast.MakeText(this, e.Message, ToastLength.Short).Show();
             }
         }
@@ -907,7 +907,7 @@ namespace Miratix
                     // capture more information about \
                     // exceptions derived from FormatException
                     System.Console.Write("Exception Thrown: ");
-                    System.Console.Write("{0}", e.GetType(), e.Message);
+                    System.Console.Write("{0}: {1}", e.GetType(), e.Message);
                     Toast.MakeText(this, e.Message, ToastLength.Short).Show();
 
                     Toast.MakeText(this, "1", ToastLength.Short).Show();
@@ -1061,7 +1061,7 @@ namespace Miratix
                 // capture more information about \
                 // exceptions derived from FormatException
                 System.Console.Write("Exception Thrown: ");
-                System.Console.Write("{0}", e.GetType(), e.Message);
+                System.Console.Write("{0}: {1}", e.GetType(), e.Message);
                 Toast.MakeText(this, e.Message, ToastLength.Short).Show();
                 Toast.MakeText(this, "2", ToastLength.Short).Show();
             }

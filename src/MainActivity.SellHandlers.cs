@@ -187,7 +187,7 @@ namespace Miratix
             catch (FormatException ex)
             {
                 Console.Write("Exception Thrown: ");
-                Console.Write("{0}", ex.GetType(), ex.Message);
+                Console.Write("{0}: {1}", ex.GetType(), ex.Message);
                 Toast.MakeText(this, ex.Message, ToastLength.Short).Show();
             }
         }
@@ -214,7 +214,7 @@ namespace Miratix
             catch (FormatException ex)
             {
                 Console.Write("Exception Thrown: ");
-                Console.Write("{0}", ex.GetType(), ex.Message);
+                Console.Write("{0}: {1}", ex.GetType(), ex.Message);
                 Toast.MakeText(this, ex.Message, ToastLength.Short).Show();
             }
         }
@@ -243,7 +243,7 @@ namespace Miratix
             catch (FormatException ex)
             {
                 Console.Write("Exception Thrown: ");
-                Console.Write("{0}", ex.GetType(), ex.Message);
+                Console.Write("{0}: {1}", ex.GetType(), ex.Message);
                 Toast.MakeText(this, ex.Message, ToastLength.Short).Show();
             }
         }
@@ -272,7 +272,7 @@ namespace Miratix
             catch (FormatException ex)
             {
                 Console.Write("Exception Thrown: ");
-                Console.Write("{0}", ex.GetType(), ex.Message);
+                Console.Write("{0}: {1}", ex.GetType(), ex.Message);
                 Toast.MakeText(this, ex.Message, ToastLength.Short).Show();
             }
         }
@@ -301,7 +301,7 @@ namespace Miratix
             catch (FormatException ex)
             {
                 Console.Write("Exception Thrown: ");
-                Console.Write("{0}", ex.GetType(), ex.Message);
+                Console.Write("{0}: {1}", ex.GetType(), ex.Message);
                 Toast.MakeText(this, ex.Message, ToastLength.Short).Show();
             }
         }
@@ -805,7 +805,7 @@ namespace Miratix
             catch (FormatException ex)
             {
                 Console.Write("Exception Thrown: ");
-                Console.Write("{0}", ex.GetType(), ex.Message);
+                Console.Write("{0}: {1}", ex.GetType(), ex.Message);
                 Toast.MakeText(this, ex.Message, ToastLength.Short).Show();
             }
         }

@@ -335,7 +335,7 @@ namespace Miratix
             catch (FormatException e)
             {
                 Console.Write("Exception Thrown: ");
-                Console.Write("{0}", e.GetType(), e.Message);
+                Console.Write("{0}: {1}", e.GetType(), e.Message);
                 Toast.MakeText(this, e.Message, ToastLength.Short).Show();
             }
         }

@@ -885,6 +885,7 @@ namespace Miratix
                             try
                             {
                                 Android.App.AlertDialog ff = new Android.App.AlertDialog.Builder(this).Create();
+                                ((ViewGroup)content.Parent)?.RemoveView(content);
                                 ff.SetView(content);
                                 ff.Show();
                                 btnfacebook.PaintFlags = PaintFlags.UnderlineText;
@@ -892,7 +893,7 @@ namespace Miratix
                             catch (System.Exception e)
                             {
                                 System.Console.Write("Exception Thrown: ");
-                                System.Console.Write("{0}", e.GetType(), e.Message);
+                                System.Console.Write("{0}: {1}", e.GetType(), e.Message);
                                 Toast.MakeText(this, "Internal error on CONTACT DEVELOPER page. Restart app to open this page.", ToastLength.Long).Show();
                             }
 

@@ -127,6 +127,11 @@ namespace Android.Content
     }
 
     public class DialogClickEventArgs : EventArgs { }
+
+    public class ActivityNotFoundException : Java.Lang.Exception
+    {
+        public ActivityNotFoundException(string message) : base(message) { }
+    }
 }
 
 namespace Android.Content.Res
@@ -189,8 +194,17 @@ namespace Android.App
         internal bool Cancelable = true;
         internal readonly List<(string Text, EventHandler<DialogClickEventArgs> Handler)> Buttons = new List<(string, EventHandler<DialogClickEventArgs>)>();
 
+        bool created;
+
         public void SetView(View view) { View = view; }
-        public void Show() => Host.Current.Dialog = this;
+
+        // As on Android, the first show puts the dialog's view in the dialog's own frame.
+        public void Show()
+        {
+            if (!created && View != null) new Android.Widget.FrameLayout(null).AddView(View);
+            created = true;
+            Host.Current.Dialog = this;
+        }
         public void Dismiss() { if (Host.Current.Dialog == this) Host.Current.Dialog = null; }
 
         public class Builder

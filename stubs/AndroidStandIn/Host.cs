@@ -61,6 +61,8 @@ namespace StandIn
         {
             if (intent.Component == null)
             {
+                // The device has a browser and no app store.
+                if (intent.Data.ToString().StartsWith("market:")) throw new ActivityNotFoundException("No Activity found to handle Intent { act=" + intent.Action + " dat=" + intent.Data + " }");
                 Pages.Add(intent.Data.ToString());
                 return;
             }

@@ -22,6 +22,16 @@ namespace Java.Lang
                 null, parameterTypes.Select(c => c.Type).ToArray(), null));
     }
 
+    public class Exception : System.Exception
+    {
+        public Exception(string message) : base(message) { }
+    }
+
+    public class IllegalStateException : Exception
+    {
+        public IllegalStateException(string message) : base(message) { }
+    }
+
     public sealed class Boolean : Object
     {
         public static Class Type => new Class(typeof(bool));

@@ -127,8 +127,15 @@ namespace Android.Views
 
         public void AddView(View child)
         {
+            if (child.Parent != null) throw new Java.Lang.IllegalStateException("The specified child already has a parent. You must call removeView() on the child's parent first.");
             child.Parent = this;
             children.Add(child);
+        }
+
+        public void RemoveView(View child)
+        {
+            children.Remove(child);
+            child.Parent = null;
         }
 
         public override View FindViewById(int id) => Tree().FirstOrDefault(v => v.Id == id);
