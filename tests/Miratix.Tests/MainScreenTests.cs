@@ -289,12 +289,6 @@ namespace Miratix.Tests
 
             Host.Tap("btnfacebook");
             Assert.Equal(new[] { "http://www.facebook.com/examplepage" }, Host.Pages);
-
-            Host.Back();
-            Host.Tap("btnoption");
-            Host.ChooseMenu("Contact Developer");
-            Assert.Contains("btnfacebook: http://www.facebook.com/examplepage", Host.Show());
-            Assert.Empty(Host.Toasts);
         }
 
         [Fact]

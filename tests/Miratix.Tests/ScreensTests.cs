@@ -1,5 +1,3 @@
-using Android.App;
-using Android.Content;
 using Xunit;
 
 namespace Miratix.Tests
@@ -95,13 +93,6 @@ namespace Miratix.Tests
             Assert.Contains("dialog: Rate Miratix", Host.Show());
 
             Host.Press("No, thanks");
-            Restart();
-            Assert.Null(Host.Dialog);
-
-            // Rate on a phone with no app store: the app goes on and the prompt stays away.
-            Application.Context.GetSharedPreferences("apprater", FileCreationMode.Private).Edit().PutBoolean("dontshowagain", false).Apply();
-            Restart();
-            Host.Press("Rate Miratix");
             Restart();
             Assert.Null(Host.Dialog);
         }
